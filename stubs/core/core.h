@@ -71,7 +71,7 @@ template <class T> struct Arr {
   T* getitem(int index) { return checkIndex(index, items.size()) ? &items[index] : nullptr; }
   T* getitemcopy(int index) { return checkIndex(index, items.size()) ? new T(items[index]) : nullptr; }
   void setitem(int index, const T* value) { if (checkIndex(index, items.size())) items[index] = *value; }
-  void insertRange(int index, const std::vector<T>& values) {
+  void insertRange(int index, std::vector<T> values) {  // a copy: the values may be this array's own
     if (index < 0 || (size_t)index > items.size()) raiseArgumentOutOfRangeException("index", "Index was out of range.");
     else items.insert(items.begin() + index, values.begin(), values.end());
   }
