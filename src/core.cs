@@ -18,6 +18,17 @@ public class core {
     return ret;
   }
 
+  /// <summary>
+  /// The native library's one LogManager, wrapped as owned with a reference of its own.
+  /// </summary>
+  public static LogManager logManager() {
+    IntPtr cPtr = corePINVOKE.logManager();
+    if (corePINVOKE.SWIGPendingException.Pending) throw corePINVOKE.SWIGPendingException.Retrieve();
+    LogManager ret = (cPtr == IntPtr.Zero) ? null : new LogManager(cPtr, true);
+    if (ret != null) ret.addRef();
+    return ret;
+  }
+
 }
 
 }
