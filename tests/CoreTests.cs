@@ -31,6 +31,7 @@ public class CoreTests {
     using (Instance again = core.instance()) {
       Assert.Equal(held, again.refCount());
       uint version = again.Version;
+      again.VersionString.Dispose();  // a copy: freeing it leaves the instance's own text
       Assert.Equal(new Str("%1.%2.%3").arg(version / 10000).arg(version / 100 % 100).arg(version % 100), again.VersionString);
       Assert.True(again.licenseString().IsEmpty);
     }

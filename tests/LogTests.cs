@@ -85,6 +85,7 @@ public class LogManagerTests {
   [Fact]
   public void ConsoleDestinationWritesToStandardOutput() {
     var console = new LogDestinationConsole();
+    console.TargetName.Dispose();  // a copy: freeing it leaves the destination's own name
     Assert.Equal("console", (string)console.TargetName);
     var path = Path.GetTempFileName();
     try {
