@@ -82,9 +82,9 @@ public class Color3f : IDisposable {
   {
     // Byte 127 becomes about 0.498, so a float to Color to float round trip can end at a different
     // value than it started.
-    float red = (float)(color.R / 255.0f);
-    float green = (float)(color.G / 255.0f);
-    float blue = (float)(color.B / 255.0f);
+    float red = color.R / 255.0f;
+    float green = color.G / 255.0f;
+    float blue = color.B / 255.0f;
 
     return new Color3f(red, green, blue);
   }
